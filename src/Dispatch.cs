@@ -16,33 +16,33 @@ namespace ZalleDor
 	{
 		public static void OpenWatchListFile()
 		{
-			string text = MainWorker.userPathSettings;
+			string path = MainWorker.userPathSettings;
 			// The watch list lives in the companion logger's settings folder, found by swapping
 			// this program's folder name in the user settings path.
-			text = text.Replace("ON-QSO-Party-OutOfProvince", "ACLog");
-			if (!ApplicationPath.DirectoryExists(text))
+			path = path.Replace("ON-QSO-Party-OutOfProvince", "ACLog");
+			if (!ApplicationPath.DirectoryExists(path))
 			{
 				return;
 			}
-			text += "\\WatchList.txt";
+			path += "\\WatchList.txt";
 
 			try
 			{
 				// The list is cleared before the file check, so a missing file leaves it empty
 				// rather than stale.
 				WatchListRecords.WatchlistRecords.Clear();
-				if (ApplicationPath.FileExists(text))
+				if (ApplicationPath.FileExists(path))
 				{
-					List<string> list = FileFunctions.ReadAsciiFile(text, true);
-					foreach (string text2 in list)
+					List<string> lines = FileFunctions.ReadAsciiFile(path, true);
+					foreach (string line in lines)
 					{
-						VariablesWatchListRecords variablesWatchListRecords = new VariablesWatchListRecords();
-						List<string> list2 = StringFunctions.ParseCommaDelimitedData(text2);
+						VariablesWatchListRecords record = new VariablesWatchListRecords();
+						List<string> fields = StringFunctions.ParseCommaDelimitedData(line);
 						// A line with no comma throws here; the catch shows the error and keeps
 						// only the records read before it.
-						variablesWatchListRecords.Call = list2[0];
-						variablesWatchListRecords.Description = list2[1];
-						WatchListRecords.WatchlistRecords.Add(variablesWatchListRecords);
+						record.Call = fields[0];
+						record.Description = fields[1];
+						WatchListRecords.WatchlistRecords.Add(record);
 					}
 				}
 			}
@@ -56,10 +56,10 @@ namespace ZalleDor
 		{
 			// Matching is exact and case-sensitive; with duplicate calls only the first record's
 			// description is returned.
-			VariablesWatchListRecords variablesWatchListRecords = WatchListRecords.WatchlistRecords.Find((VariablesWatchListRecords c) => c.Call == Callsign);
-			if (variablesWatchListRecords != null)
+			VariablesWatchListRecords record = WatchListRecords.WatchlistRecords.Find((VariablesWatchListRecords c) => c.Call == Callsign);
+			if (record != null)
 			{
-				return variablesWatchListRecords.Description;
+				return record.Description;
 			}
 			// An empty string means the call is not on the list.
 			return "";
@@ -70,8 +70,8 @@ namespace ZalleDor
 			bool result;
 			try
 			{
-				VariablesWatchListRecords variablesWatchListRecords = WatchListRecords.WatchlistRecords.Find((VariablesWatchListRecords c) => c.Call == Callsign);
-				if (variablesWatchListRecords != null)
+				VariablesWatchListRecords record = WatchListRecords.WatchlistRecords.Find((VariablesWatchListRecords c) => c.Call == Callsign);
+				if (record != null)
 				{
 					result = true;
 				}
