@@ -56,7 +56,7 @@ namespace ZalleDor
 		{
 			// Matching is exact and case-sensitive; with duplicate calls only the first record's
 			// description is returned.
-			VariablesWatchListRecords record = WatchListRecords.WatchlistRecords.Find((VariablesWatchListRecords c) => c.Call == Callsign);
+			VariablesWatchListRecords record = WatchListRecords.WatchlistRecords.Find(c => c.Call == Callsign);
 			if (record != null)
 			{
 				return record.Description;
@@ -70,7 +70,7 @@ namespace ZalleDor
 			bool result;
 			try
 			{
-				VariablesWatchListRecords record = WatchListRecords.WatchlistRecords.Find((VariablesWatchListRecords c) => c.Call == Callsign);
+				VariablesWatchListRecords record = WatchListRecords.WatchlistRecords.Find(c => c.Call == Callsign);
 				if (record != null)
 				{
 					result = true;
